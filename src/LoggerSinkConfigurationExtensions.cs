@@ -1,7 +1,6 @@
 using System;
 using Serilog;
 using Serilog.Configuration;
-using Serilog.Events;
 using Plugin.Extension.LogEventSinks;
 
 namespace Plugin.Extension
